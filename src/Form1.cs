@@ -1190,7 +1190,7 @@ namespace dravalio.schoolmaster.smain
                     // with, so a different login is not saved under this user.
                     if (IniControl.getIni(".\\usd.ini", "login", "user") == userdir)
                     {
-                        string savedir2 = ".\\backup_db\\" + userdir + ".\\usd.ini";
+                        string savedir2 = ".\\backup_db\\" + userdir + "\\usd.ini";
                         if (!Directory.Exists(".\\backup_db\\" + userdir))
                         {
                             Directory.CreateDirectory(".\\backup_db\\" + userdir);
