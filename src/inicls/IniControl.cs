@@ -26,14 +26,14 @@ namespace inicls
             {
                 lines.AddRange(File.ReadAllLines(file, Encoding.Default));
             }
-            int at = find_key(lines.ToArray(), section, key);
+            int at = find_key(lines, section, key);
             if (at >= 0)
             {
                 lines[at] = key + "=" + value;
             }
             else
             {
-                int sec = find_section(lines.ToArray(), section);
+                int sec = find_section(lines, section);
                 if (sec < 0)
                 {
                     lines.Add("[" + section + "]");
@@ -51,20 +51,20 @@ namespace inicls
             File.WriteAllLines(file, lines.ToArray(), Encoding.Default);
         }
 
-        private static int find_section(string[] lines, string section)
+        private static int find_section(IList<string> lines, string section)
         {
-            for (int i = 0; i < lines.Length; i++)
+            for (int i = 0; i < lines.Count; i++)
             {
                 if (string.Equals(lines[i].Trim(), "[" + section + "]", StringComparison.OrdinalIgnoreCase)) return i;
             }
             return -1;
         }
 
-        private static int find_key(string[] lines, string section, string key)
+        private static int find_key(IList<string> lines, string section, string key)
         {
             int sec = find_section(lines, section);
             if (sec < 0) return -1;
-            for (int i = sec + 1; i < lines.Length && !lines[i].Trim().StartsWith("["); i++)
+            for (int i = sec + 1; i < lines.Count && !lines[i].Trim().StartsWith("["); i++)
             {
                 int eq = lines[i].IndexOf('=');
                 if (eq > 0 && string.Equals(lines[i].Substring(0, eq).Trim(), key, StringComparison.OrdinalIgnoreCase)) return i;
