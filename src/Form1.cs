@@ -1307,7 +1307,9 @@ namespace dravalio.schoolmaster.smain
 
         private void start_web_load_thread()
         {
-            // Only the newest worker is kept in webthread, and FormClosing aborts that one.
+            // Only the newest worker is kept in webthread, and FormClosing aborts that one, so an
+            // older one still running is aborted here before it is replaced.
+            if (webthread != null && webthread.IsAlive) webthread.Abort();
             webthread = new Thread(new ThreadStart(loadweb_setlabel));
             // A background thread does not keep the process alive once the form has closed.
             webthread.IsBackground = true;
@@ -1325,11 +1327,11 @@ namespace dravalio.schoolmaster.smain
             web_hamsu.Form1 aaee = new web_hamsu.Form1(1);
             List<string> aaas = aaee.load_filename_time_from_web3_withoutform(g_server);
             // The web helper signals a failed connection by returning exactly one element, "ロ".
-            // Nothing is invoked in that case, so the labels keep their previous state.
+            // The labels keep their previous state in that case; only the message is invoked.
             if (aaas.Count == 1 && aaas[0] == "ロ")
             {
                 // 웹에 접속 실패하면,,,,,,,초기화면에 '접속 실패' 메시지 출력
-                show_popup_message("클라우드 접속에 실패했습니다. 인터넷 연결을 확이하신 후에 다시 시도해 보세요", kjuclass.Form1.image_selection.notice2);
+                this.Invoke((MethodInvoker)delegate { show_popup_message("클라우드 접속에 실패했습니다. 인터넷 연결을 확이하신 후에 다시 시도해 보세요", kjuclass.Form1.image_selection.notice2); });
                 aaee.Dispose();
                 return;
             }
