@@ -104,10 +104,15 @@ namespace dravalio.schoolmaster.smain.Properties {
             }
         }
 
+        // Kept once, so that a picture box showing it can be told by reference (Form1.pictureBox5_Click).
+        private static System.Drawing.Bitmap circle15_redImage;
+
         internal static System.Drawing.Bitmap circle15_red {
             get {
-                object obj = ResourceManager.GetObject("circle15_red", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                if (object.ReferenceEquals(circle15_redImage, null)) {
+                    circle15_redImage = ((System.Drawing.Bitmap)(ResourceManager.GetObject("circle15_red", resourceCulture)));
+                }
+                return circle15_redImage;
             }
         }
 
