@@ -234,21 +234,23 @@ namespace dravalio.schoolmaster.smain
 
         /// <summary>
         /// Reads the first row with u1 = '2'. With no such row, reading [0] throws
-        /// InvalidOperationException.
+        /// InvalidOperationException, and the connection is closed all the same.
         /// </summary>
         private void load_st2()
         {
-            OleDbConnection myConnection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=year_table.mdb");
-            myConnection.Open();
+            using (OleDbConnection myConnection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=year_table.mdb"))
+            {
+                myConnection.Open();
 
-            string sela = "Select st2 From time_table " + "Where u1 = '2' ";
-            OleDbCommand myOleDbCommand = new OleDbCommand(sela, myConnection);
-            OleDbDataReader myOleDbDataReader = myOleDbCommand.ExecuteReader();
+                string sela = "Select st2 From time_table " + "Where u1 = '2' ";
+                OleDbCommand myOleDbCommand = new OleDbCommand(sela, myConnection);
+                OleDbDataReader myOleDbDataReader = myOleDbCommand.ExecuteReader();
 
-            myOleDbDataReader.Read();
-            twost_year_table = myOleDbDataReader[0].ToString();
-            myOleDbDataReader.Close();
-            myConnection.Close();
+                myOleDbDataReader.Read();
+                twost_year_table = myOleDbDataReader[0].ToString();
+                myOleDbDataReader.Close();
+                myConnection.Close();
+            }
         }
         #region 메세지 상자 인터넷 그림 설정
 
@@ -2195,6 +2197,7 @@ namespace dravalio.schoolmaster.smain
             DialogResult dr = aa.ShowDialog();
             if (dr != DialogResult.Yes)
             {
+                aa.Dispose();
                 return;
             }
 
@@ -2388,7 +2391,11 @@ namespace dravalio.schoolmaster.smain
         private void toolStripStatusLabel_s3_MouseLeave(object sender, EventArgs e)
         {
             ToolStripStatusLabel asg1 = (ToolStripStatusLabel)sender;
-            asg1.Font = new Font(asg1.Font.Name, asg1.Font.Size, FontStyle.Regular);
+            // The label goes back to the status strip's regular font, and the underlined one that
+            // hover made for it is released.
+            Font underline = asg1.Font;
+            asg1.Font = null;
+            if (underline != asg1.Font) underline.Dispose();
         }
 
         /// <summary>
